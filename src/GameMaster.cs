@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class GameMaster : MonoBehaviour {
+
+	public static GameMaster instance;
+
+	void Awake(){
+		instance = this;
+	}
+
+	public void FacebookShare(int score){
+		FB.Feed("My score: " + score);
+	}
+}

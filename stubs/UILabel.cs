@@ -1,0 +1,4 @@
+// Stand-in for the UI kit's label.
+public class UILabel : UnityEngine.MonoBehaviour {
+	public string text;
+}
