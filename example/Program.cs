@@ -17,7 +17,7 @@ public static class Program {
 		Application.LoadLevel(0);
 		Obj("Menu", default, true, new MenuGUI { startButtonOff = new(-50, 0), startButtonSize = new(100, 60) });
 		Play(1, (400, 310));
-		yield return $"1 menu: V2 loads {Application.loadedLevel}";
+		yield return $"1 menu: level {Application.loadedLevel}";
 		var (caller, activator) = (new animCaller { animToCall = new() }, new Activator());
 		var g = Obj("GameMaster", default, true, new PlayManager(), new GameMaster(), new FBTest(), new Camera(), caller, caller.animToCall, activator);
 		g.AddComponent(new CameraEffects { ShakingPlatform = g, RotateDegree = 5, UpAndDown = .5f, Speed = 2 });
@@ -46,9 +46,10 @@ public static class Program {
 		yield return $"10 platform: z angle {g.transform.eulerAngles.Z:0.000}, height {g.transform.position.Y:0.00000}";
 		var line = $"6 food: force {body.velocity}, spin {body.angularVelocity != default}, gull {gull.status}";
 		Play(50);
-		line += $", eaten {!f}; another {(bool)(f = Object.Instantiate(food, new(0, 50, 0), new()))}";
+		line += $", eaten {!f}";
+		f = Object.Instantiate(food, new(0, 50, 0), new());
 		Play(251);
-		yield return $"{line}, after 5 s {(bool)f}";
+		yield return $"{line}; another at 5 s {(bool)f}";
 
 		bool Kept(Vector3 at, bool thrown = true) {
 			var b = Object.Instantiate(bullet, at, new()).GetComponent<BulletRay>();
@@ -64,11 +65,14 @@ public static class Program {
 		activator.DeActivate();
 		yield return $"12 activator: end {end.gameObject.activeSelf}, start {title.gameObject.activeSelf}";
 		yield return $"7 end screen: {end.best.text} {end.score.text} {end.levelNo.text}";
+		Play(1);
+		line = $"8 tap: no click {PlayManager.instance.score} {tap.activeSelf}";
 		Play(1, (400, 300));
-		yield return $"8 tap: score {PlayManager.instance.score}, tap {tap.activeSelf}";
+		yield return $"{line}, a click {PlayManager.instance.score} {tap.activeSelf}";
 		Play(1, (50, 10));
 		yield return $"9 share: {FB.posts[^1]}";
-		yield return $"11 scenery: first gone {!first}, objects {GameObject.scene.FindAll(g => g.name == "Scenery(Clone)").Count}";
+		Messenger<int>.Broadcast("spawnObject", 2);
+		yield return $"11 scenery: first gone {!first}, objects after ID 2 {GameObject.scene.FindAll(g => g.name == "Scenery(Clone)").Count}";
 		caller.callAnim();
 		yield return $"13 animation caller: {caller.animToCall.isPlaying}";
 	}

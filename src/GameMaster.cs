@@ -9,6 +9,6 @@ public class GameMaster : MonoBehaviour {
 	}
 
 	public void FacebookShare(int score){
-		FB.Feed("My score: " + score);
+		FB.Feed("Score " + score);
 	}
 }

@@ -71,12 +71,7 @@ public class GameObject : Object {
 	public T GetComponent<T>() => parts.OfType<T>().FirstOrDefault();
 	public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
 
-	public GameObject SetActive(bool on) {
-		var wake = on && !activeSelf;
-		activeSelf = on;
-		if (wake) parts.ToList().ForEach(Wake);
-		return this;
-	}
+	public GameObject SetActive(bool on) { if (on && !activeSelf) { activeSelf = true; parts.ToList().ForEach(Wake); } activeSelf = on; return this; }
 
 	void Wake(Component c) { if (awake.Add(c)) Call(c, "Awake"); Call(c, "OnEnable"); }
 	public void SendMessage(string method, params object[] args) { foreach (var c in parts.ToArray()) Call(c, method, args); }
