@@ -1,4 +1,4 @@
-// The start: plays the engine's part (design.md) and prints a line a job.
+// The start: plays the engine's part and prints a line a job.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -17,7 +17,7 @@ public static class Program {
 		Application.LoadLevel(0);
 		Obj("Menu", default, true, new MenuGUI { startButtonOff = new(-50, 0), startButtonSize = new(100, 60) });
 		Play(1, (400, 310));
-		yield return $"1 menu: level {Application.loadedLevel}";
+		yield return $"menu: level {Application.loadedLevel}";
 		var (caller, activator) = (new animCaller { animToCall = new() }, new Activator());
 		var g = Obj("GameMaster", default, true, new PlayManager(), new GameMaster(), new FBTest(), new Camera(), caller, caller.animToCall, activator);
 		g.AddComponent(new CameraEffects { ShakingPlatform = g, RotateDegree = 5, UpAndDown = .5f, Speed = 2 });
@@ -38,13 +38,13 @@ public static class Program {
 		var tap = Obj("Tap", default, false, new animEnder());
 		activator.activateList = new[] { Obj("EndScreen", default, false, end, end.best, end.score, end.levelNo), tap, null };
 		activator.deActivateList = new[] { Obj("StartScreen", default, true, title, title.best), null };
-		yield return $"2 start screen: {title.best.text}";
+		yield return $"start screen: {title.best.text}";
 
 		var f = Object.Instantiate(food, new(0, 0, 5), new());
 		var body = f.GetComponent<Rigidbody>();
 		Play(1);
-		yield return $"10 platform: z angle {g.transform.eulerAngles.Z:0.000}, height {g.transform.position.Y:0.00000}";
-		var line = $"6 food: force {body.velocity}, spin {body.angularVelocity != default}, gull {gull.status}";
+		yield return $"platform: z angle {g.transform.eulerAngles.Z:0.000}, height {g.transform.position.Y:0.00000}";
+		var line = $"food: force {body.velocity}, spin {body.angularVelocity != default}, gull {gull.status}";
 		Play(50);
 		line += $", eaten {!f}";
 		f = Object.Instantiate(food, new(0, 50, 0), new());
@@ -58,23 +58,23 @@ public static class Program {
 			return b;
 		}
 		var at = bird.transform.position * .7f;
-		yield return $"3 bullet ray: un-thrown {Kept(at, false)} {gull.status}, thrown {Kept(at)} {gull.status}, again {Kept(at)}";
-		yield return $"5 gull hit: feathers {a.featherEffect.particleSystem.isPlaying}, sounds {audio.played.IndexOf(a.hitSound1)}{audio.played.IndexOf(a.hitSound2)}, score {PlayManager.instance.score}, best {PlayerPrefs.GetInt("bestScore", 0)}";
-		yield return $"4 bullet contact: sea {Kept(new(0, -5, 5))}, gull {Kept(other.transform.position)} {other.status}";
+		yield return $"bullet ray: un-thrown {Kept(at, false)} {gull.status}, thrown {Kept(at)} {gull.status}, again {Kept(at)}";
+		yield return $"gull hit: feathers {a.featherEffect.particleSystem.isPlaying}, sounds {audio.played.IndexOf(a.hitSound1)}{audio.played.IndexOf(a.hitSound2)}, score {PlayManager.instance.score}, best {PlayerPrefs.GetInt("bestScore", 0)}";
+		yield return $"bullet contact: sea {Kept(new(0, -5, 5))}, gull {Kept(other.transform.position)} {other.status}";
 		activator.Activate();
 		activator.DeActivate();
-		yield return $"12 activator: end {end.gameObject.activeSelf}, start {title.gameObject.activeSelf}";
-		yield return $"7 end screen: {end.best.text} {end.score.text} {end.levelNo.text}";
+		yield return $"activator: end {end.gameObject.activeSelf}, start {title.gameObject.activeSelf}";
+		yield return $"end screen: {end.best.text} {end.score.text} {end.levelNo.text}";
 		Play(1);
-		line = $"8 tap: no click {PlayManager.instance.score} {tap.activeSelf}";
+		line = $"tap: no click {PlayManager.instance.score} {tap.activeSelf}";
 		Play(1, (400, 300));
 		yield return $"{line}, a click {PlayManager.instance.score} {tap.activeSelf}";
 		Play(1, (50, 10));
-		yield return $"9 share: {FB.posts[^1]}";
+		yield return $"share: {FB.posts[^1]}";
 		Messenger<int>.Broadcast("spawnObject", 2);
-		yield return $"11 scenery: first gone {!first}, objects after ID 2 {GameObject.scene.FindAll(g => g.name == "Scenery(Clone)").Count}";
+		yield return $"scenery: first gone {!first}, objects after ID 2 {GameObject.scene.FindAll(g => g.name == "Scenery(Clone)").Count}";
 		caller.callAnim();
-		yield return $"13 animation caller: {caller.animToCall.isPlaying}";
+		yield return $"animation caller: {caller.animToCall.isPlaying}";
 	}
 
 	public static void Main() { foreach (var line in Run()) System.Console.WriteLine(line); }

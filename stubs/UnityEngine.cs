@@ -62,7 +62,7 @@ public class GameObject : Object {
 	internal List<Component> parts = new();
 	HashSet<Component> awake = new();
 	internal float dieAt = float.MaxValue;
-	public string name, tag = "Untagged";
+	public string name, tag;
 	public bool activeSelf = true;
 	public Transform transform;
 
